@@ -1,0 +1,9 @@
+namespace readcardback
+{
+    public class Returnbody2
+    {
+        public int error_code;
+        public string error_msg;
+        public Personinfo doc_info;
+    }
+}
