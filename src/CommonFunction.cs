@@ -48,7 +48,7 @@ namespace readcardback
                     {
                         break;
                     }
-                    rv += (Char)src[i];
+                    rv += src[i];
                 }
                 return rv;
             }
