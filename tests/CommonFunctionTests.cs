@@ -1,4 +1,3 @@
-using readcardback;
 using Xunit;
 
 namespace readcardback.Tests

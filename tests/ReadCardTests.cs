@@ -1,5 +1,4 @@
 using System.Text;
-using readcardback;
 using Xunit;
 
 namespace readcardback.Tests
